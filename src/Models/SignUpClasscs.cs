@@ -1,0 +1,16 @@
+using System.Web;
+
+namespace webProjectMVC.Models
+{
+    public class SignUpClasscs : ISignUpinterface
+    {
+        public void save(Sign s)
+        {
+            using (Database1Entities2 cx = new Database1Entities2())
+            {
+                cx.Signs.Add(s);
+                cx.SaveChanges();
+            }
+        }
+    }
+}
