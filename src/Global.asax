@@ -1,0 +1,1 @@
+<%@ Application Inherits="webProjectMVC.MvcApplication" Language="C#" %>

@@ -1,0 +1,15 @@
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace webProjectMVC
+{
+    public class MvcApplication : HttpApplication
+    {
+        protected void Application_Start()
+        {
+            FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);
+            RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "main", action = "HtmlPage1", id = UrlParameter.Optional });
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Web;
+
+namespace webProjectMVC.Models
+{
+    public class Admin
+    {
+        public int Id { get; set; }
+        public string UserName { get; set; }
+        public string Password { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for the package WebActivatorEx, which no registry here serves: at the application's start it
+// runs the methods that the assembly's PreApplicationStartMethod attributes name, at its end those of
+// its ApplicationShutdownMethod attributes.
+[assembly: System.Web.PreApplicationStartMethod(typeof(WebActivatorEx.PreApplicationStartMethodAttribute), "Run")]
+
+namespace WebActivatorEx
+{
+    using System;
+    using System.Linq;
+    using System.Reflection;
+
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public class PreApplicationStartMethodAttribute : Attribute
+    {
+        private MethodInfo method;
+
+        public PreApplicationStartMethodAttribute(Type type, string methodName)
+        {
+            method = type.GetMethod(methodName);
+        }
+
+        public static void Run()
+        {
+            var attributes = typeof(PreApplicationStartMethodAttribute).Assembly.GetCustomAttributes<PreApplicationStartMethodAttribute>().ToList();
+            attributes.Where(a => !(a is ApplicationShutdownMethodAttribute)).ToList().ForEach(a => a.method.Invoke(null, null));
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => attributes.OfType<ApplicationShutdownMethodAttribute>().ToList().ForEach(a => a.method.Invoke(null, null));
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public class ApplicationShutdownMethodAttribute : PreApplicationStartMethodAttribute
+    {
+        public ApplicationShutdownMethodAttribute(Type type, string methodName)
+            : base(type, methodName)
+        {
+        }
+    }
+}
