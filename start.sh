@@ -1,6 +1,6 @@
 #!/bin/bash
-# Builds the shop, starts PostgreSQL with the database that SITE's Web.config names, and serves SITE
-# (default src) at http://127.0.0.1:PORT/ (default 8080) until stopped.
+# start.sh [PORT [SITE]]: builds, starts PostgreSQL with the database that SITE's Web.config names,
+# and serves SITE (src) at http://127.0.0.1:PORT/ (8080).
 cd "$(dirname "$0")"
 port=${1:-8080}
 site=$(realpath "${2:-src}")

@@ -11,13 +11,13 @@ trap 'kill -- -$pid' EXIT
 for i in {1..90}; do curl -sfo /dev/null $url/ && break; sleep 2; done
 sql() { PGPASSWORD=shop psql -qtAh 127.0.0.1 -U shop -d shop_test "$@"; }
 rows() { sql -c "TABLE \"$1\" ORDER BY 1"; }
-# add TABLE COLUMN=VALUE...: puts a row in, its values passed as psql variables
+# add TABLE COLUMN=VALUE...: a row, its values as psql variables
 add() { local t=$1 c v a=(); shift; for kv; do c+=,\"${kv%%=*}\"; v+=",:'${kv%%=*}'"; a+=(-v "$kv"); done; sql "${a[@]}" <<< "INSERT INTO \"$t\" (${c:1}) VALUES (${v:1})"; }
-# has PATH TEXT...: the page at PATH opens and shows every TEXT
+# has PATH TEXT...: the page opens and shows each TEXT
 has() { local page=$(curl -sf "$url/$1") t; shift; for t; do [[ $page == *"$t"* ]] || return 1; done; }
-# post PATH FIELD=VALUE...: sends the form, prints where the answer leads
+# post PATH FIELD=VALUE...: prints where the answer leads
 post() { local p=$1; shift; curl -s -o /dev/null -w '%{redirect_url}' "${@/#/-d}" "$url/$p"; }
-# manage KIND TABLE NAME ROW FIELD=VALUE...: edits item 1 (named NAME) through its form, deletes item 2, finds ROW alone in TABLE
+# manage KIND TABLE NAME ROW FIELD=VALUE...: edits item 1 (NAME) by its form, deletes item 2, finds ROW alone in TABLE
 manage() { local k=$1 t=$2 n=$3 r=$4; shift 4; has Admin/Update$k Admin/ShowUpdate$k/1 Admin/Delete$k/2 && has Admin/ShowUpdate$k/1 Admin/Save$k "value=\"$n\"" && [ "$(post Admin/Save$k Id=1 "$@")$(post Admin/Delete$k/2)" = $url/Admin/Update$k$url/Admin/Update$k ] && [ "$(rows $t)" = "$r" ] && has Admin/Update$k "${@#*=}"; }
 check() { if eval "$2"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; fi; }
 check "home page" 'has "" main/Details main/Movies1 main/electronics1 AboutUs/AboutUs Contact/Contact SignUp/SignUp SignIn/SignIn Admin/AdminPage'

@@ -1,6 +1,5 @@
-// Stand-in for the packages Ninject.Web.Common and Ninject.MVC5, which no registry here serves:
-// Bootstrapper keeps the application's kernel and lets MVC create controllers and views through it;
-// the modules hand the kernel's IHttpModule bindings to the application and end request scopes.
+// Stand-in for Ninject.Web.Common and Ninject.MVC5, which no registry here serves: Bootstrapper keeps the
+// kernel and lets MVC create controllers through it; the modules serve its IHttpModule bindings and scopes.
 namespace Ninject.Web.Common
 {
     using System;
@@ -12,10 +11,7 @@ namespace Ninject.Web.Common
     {
         private static IKernel kernel;
 
-        public IKernel Kernel
-        {
-            get { return kernel; }
-        }
+        public IKernel Kernel => kernel;
 
         public void Initialize(Func<IKernel> createKernelCallback)
         {
@@ -25,7 +21,7 @@ namespace Ninject.Web.Common
 
         public void ShutDown()
         {
-            kernel.Dispose();
+                        kernel.Dispose();
             kernel = null;
         }
     }

@@ -1,6 +1,5 @@
-// Stand-in for the package EntityFramework6.Npgsql, which no registry here serves: the Entity Framework 6
-// provider for PostgreSQL, with only what the shop's calls need. It writes PostgreSQL for the command
-// trees of listing a set, Find, Add, a change and Remove, every value a parameter, and runs it on Npgsql.
+// Stand-in for EntityFramework6.Npgsql, which no registry here serves: writes PostgreSQL, every value a
+// parameter, for the command trees of listing a set, Find, Add, a change and Remove, and runs it on Npgsql.
 namespace Npgsql
 {
     using System;
@@ -49,7 +48,7 @@ namespace Npgsql
                     case DbProjectExpression project:
                         return "SELECT " + Columns(project.Projection) + From(project.Input);
                     case DbLimitExpression limit:
-                        return "SELECT * FROM (" + Sql(limit.Argument) + ") AS l LIMIT " + Sql(limit.Limit);
+                        return Sql(limit.Argument) + " LIMIT " + Sql(limit.Limit);
                     case DbPropertyExpression property:
                         return Sql(property.Instance) + "." + Quote(property.Property.Name);
                     case DbVariableReferenceExpression variable:

@@ -1,6 +1,5 @@
-// Stand-in for the package WebActivatorEx, which no registry here serves: at the application's start it
-// runs the methods that the assembly's PreApplicationStartMethod attributes name, at its end those of
-// its ApplicationShutdownMethod attributes.
+// Stand-in for WebActivatorEx, which no registry here serves: runs the methods that the assembly's
+// PreApplicationStartMethod attributes name at the start, and ApplicationShutdownMethod's at the end.
 [assembly: System.Web.PreApplicationStartMethod(typeof(WebActivatorEx.PreApplicationStartMethodAttribute), "Run")]
 
 namespace WebActivatorEx
