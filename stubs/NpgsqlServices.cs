@@ -36,7 +36,8 @@ namespace Npgsql
             string Quote(string name) => "\"" + name + "\"";
             string From(DbExpressionBinding input) => " FROM (" + Sql(input.Expression) + ") AS " + Quote(input.VariableName);
             string Columns(DbExpression row) => string.Join(", ", ((DbNewInstanceExpression)row).Arguments.Select((a, i) => Sql(a) + " AS " + Quote(((RowType)row.ResultType.EdmType).Properties[i].Name)));
-            string Set(IList<DbModificationClause> clauses, string format) => string.Join(", ", clauses.Cast<DbSetClause>().Select(c => string.Format(format, Quote(((DbPropertyExpression)c.Property).Property.Name), Sql(c.Value))));
+            string Set(IList<DbModificationClause> clauses, Func<DbSetClause, string> text) => string.Join(", ", clauses.Cast<DbSetClause>().Select(text));
+            string Name(DbSetClause c) => Quote(((DbPropertyExpression)c.Property).Property.Name);
             string Sql(DbExpression e)
             {
                 switch (e)
@@ -72,10 +73,10 @@ namespace Npgsql
                     command.CommandText = Sql(query.Query);
                     break;
                 case DbInsertCommandTree insert:
-                    command.CommandText = "INSERT INTO " + table + " (" + Set(insert.SetClauses, "{0}") + ") VALUES (" + Set(insert.SetClauses, "{1}") + ")" + (insert.Returning == null ? "" : " RETURNING " + Columns(insert.Returning));
+                    command.CommandText = "INSERT INTO " + table + " (" + Set(insert.SetClauses, Name) + ") VALUES (" + Set(insert.SetClauses, c => Sql(c.Value)) + ")" + (insert.Returning == null ? "" : " RETURNING " + Columns(insert.Returning));
                     break;
                 case DbUpdateCommandTree update:
-                    command.CommandText = "UPDATE " + table + " SET " + Set(update.SetClauses, "{0} = {1}") + " WHERE " + Sql(update.Predicate);
+                    command.CommandText = "UPDATE " + table + " SET " + Set(update.SetClauses, c => Name(c) + " = " + Sql(c.Value)) + " WHERE " + Sql(update.Predicate);
                     break;
                 case DbDeleteCommandTree delete:
                     command.CommandText = "DELETE FROM " + table + " WHERE " + Sql(delete.Predicate);
