@@ -21,7 +21,7 @@ namespace Ninject.Web.Common
 
         public void ShutDown()
         {
-                        kernel.Dispose();
+            kernel.Dispose();
             kernel = null;
         }
     }
