@@ -1,5 +1,5 @@
 #!/bin/bash
-# Serves the shop at 127.0.0.1:18080 on a fresh database of its own and checks each job over HTTP.
+# Serves the shop at 127.0.0.1:18080 on a fresh database and checks each job over HTTP.
 cd "$(dirname "$0")"
 url=http://127.0.0.1:18080 site=/tmp/webProjectMVC-test pass=0 fail=0
 dotnet build src >/dev/null || exit 1
@@ -9,6 +9,7 @@ setsid bash start.sh 18080 $site >/dev/null 2>&1 &
 pid=$!
 trap 'kill -- -$pid' EXIT
 for i in {1..90}; do curl -sfo /dev/null $url/ && break; sleep 2; done
+tok=$(curl -sc $site/jar $url/Admin/AdminPage | grep -o 'Token" type="hidden" value="[^"]*' | cut -d\" -f5)
 sql() { PGPASSWORD=shop psql -qtAh 127.0.0.1 -U shop -d shop_test "$@"; }
 rows() { sql -c "TABLE \"$1\" ORDER BY 1"; }
 # add TABLE COLUMN=VALUE...: a row, its values as psql variables
@@ -16,9 +17,9 @@ add() { local t=$1 c v a=(); shift; for kv; do c+=,\"${kv%%=*}\"; v+=",:'${kv%%=
 # has PATH TEXT...: the page opens and shows each TEXT
 has() { local page=$(curl -sf "$url/$1") t; shift; for t; do [[ $page == *"$t"* ]] || return 1; done; }
 # post PATH FIELD=VALUE...: prints where the answer leads
-post() { local p=$1; shift; curl -s -o /dev/null -w '%{redirect_url}' "${@/#/-d}" "$url/$p"; }
-# manage KIND TABLE NAME ROW FIELD=VALUE...: edits item 1 (NAME) by its form, deletes item 2, finds ROW alone in TABLE
-manage() { local k=$1 t=$2 n=$3 r=$4; shift 4; has Admin/Update$k Admin/ShowUpdate$k/1 Admin/Delete$k/2 && has Admin/ShowUpdate$k/1 Admin/Save$k "value=\"$n\"" && [ "$(post Admin/Save$k Id=1 "$@")$(post Admin/Delete$k/2)" = $url/Admin/Update$k$url/Admin/Update$k ] && [ "$(rows $t)" = "$r" ] && has Admin/Update$k "${@#*=}"; }
+post() { local p=$1; shift; curl -sb $site/jar -o /dev/null -w '%{redirect_url}' -d __RequestVerificationToken=$tok "${@/#/-d}" "$url/$p"; }
+# manage KIND TABLE NAME ROW FIELD=VALUE...: edits item 1 (NAME) by its form, deletes item 2 (not 1 by a link), finds ROW alone in TABLE
+manage() { local k=$1 t=$2 n=$3 r=$4; shift 4; curl -so /dev/null $url/Admin/Delete$k/1; has Admin/Update$k Admin/ShowUpdate$k/1 Admin/Delete$k/2 Token && has Admin/ShowUpdate$k/1 Admin/Save$k "value=\"$n\"" && [ "$(post Admin/Save$k Id=1 "$@")$(post Admin/Delete$k/2)" = $url/Admin/Update$k$url/Admin/Update$k ] && [ "$(rows $t)" = "$r" ] && has Admin/Update$k "${@#*=}"; }
 check() { if eval "$2"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; fi; }
 check "home page" 'has "" main/Details main/Movies1 main/electronics1 AboutUs/AboutUs Contact/Contact SignUp/SignUp SignIn/SignIn Admin/AdminPage'
 check "about us" 'has AboutUs/AboutUs "<h1>About us</h1>"'

@@ -1,5 +1,5 @@
 // Stand-in for Ninject.Web.Common and Ninject.MVC5, which no registry here serves: Bootstrapper keeps the
-// kernel and lets MVC create controllers through it; the modules serve its IHttpModule bindings and scopes.
+// kernel and lets MVC create controllers through it.
 namespace Ninject.Web.Common
 {
     using System;

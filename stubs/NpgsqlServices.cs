@@ -1,5 +1,5 @@
-// Stand-in for EntityFramework6.Npgsql, which no registry here serves: writes PostgreSQL, every value a
-// parameter, for the command trees of listing a set, Find, Add, a change and Remove, and runs it on Npgsql.
+// Stand-in for EntityFramework6.Npgsql, which no registry here serves: writes parameterized PostgreSQL
+// for listing a set, Find, Add, a change and Remove.
 namespace Npgsql
 {
     using System;

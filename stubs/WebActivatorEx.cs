@@ -1,5 +1,5 @@
 // Stand-in for WebActivatorEx, which no registry here serves: runs the methods that the assembly's
-// PreApplicationStartMethod attributes name at the start, and ApplicationShutdownMethod's at the end.
+// attributes name at the start and at the end.
 [assembly: System.Web.PreApplicationStartMethod(typeof(WebActivatorEx.PreApplicationStartMethodAttribute), "Run")]
 
 namespace WebActivatorEx
@@ -8,7 +8,6 @@ namespace WebActivatorEx
     using System.Linq;
     using System.Reflection;
 
-    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
     public class PreApplicationStartMethodAttribute : Attribute
     {
         private MethodInfo method;
@@ -26,7 +25,6 @@ namespace WebActivatorEx
         }
     }
 
-    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
     public class ApplicationShutdownMethodAttribute : PreApplicationStartMethodAttribute
     {
         public ApplicationShutdownMethodAttribute(Type type, string methodName)

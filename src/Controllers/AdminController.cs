@@ -47,6 +47,7 @@ namespace webProjectMVC.Controllers
             }
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Save(Admin ad)
         {
             o.save(ad);
@@ -78,11 +79,13 @@ namespace webProjectMVC.Controllers
             return View(m.Get(id));
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult SaveMobile(Mobile m)
         {
             using(Database1Entities2 context = new Database1Entities2())
             {
                 Mobile _mobile = context.Mobiles.Find(m.Id);
+                if (_mobile == null) return HttpNotFound();
                 _mobile.Name = m.Name;
                 _mobile.Price = m.Price;
                 _mobile.Color = m.Color;
@@ -97,11 +100,13 @@ namespace webProjectMVC.Controllers
             return View(mov.Get(id));
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult SaveMovie(Movy m)
         {
             using(Database1Entities2 context = new Database1Entities2())
             {
                 Movy _mov = context.Movies.Find(m.Id);
+                if (_mov == null) return HttpNotFound();
                 _mov.Name = m.Name;
                 _mov.Price = m.Price;
                 _mov.Film_Length = m.Film_Length;
@@ -117,11 +122,13 @@ namespace webProjectMVC.Controllers
             return View(e.Get(id));
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult SaveElectronics(Electronics__ m)
         {
             using (Database1Entities2 context = new Database1Entities2())
             {
                 Electronics__ _electronics = context.Electronics__.Find(m.Id);
+                if (_electronics == null) return HttpNotFound();
                 _electronics.Name = m.Name;
                 _electronics.Price = m.Price;
                 context.SaveChanges();
@@ -129,18 +136,21 @@ namespace webProjectMVC.Controllers
             return RedirectToAction("UpdateElectronics");
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult DeleteMobile(int id)
         {
             m.delete(id);
             return RedirectToAction("UpdateMobile");
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult DeleteMovie(int id)
         {
             mov.delete(id);
             return RedirectToAction("UpdateMovie");
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult DeleteElectronics(int id)
         {
             e.delete(id);

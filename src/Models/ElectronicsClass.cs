@@ -10,6 +10,7 @@ namespace webProjectMVC.Models
         public List<Electronics__> displayElectronics()
         {
             List<Electronics__> ae = cx.Electronics__.ToList();
+            cx.Dispose();
             return ae;
         }
 
@@ -28,7 +29,7 @@ namespace webProjectMVC.Models
             using (Database1Entities2 cont = new Database1Entities2())
             {
                 Electronics__ elec = cont.Electronics__.Find(id);
-                cont.Electronics__.Remove(elec);
+                if (elec != null) cont.Electronics__.Remove(elec);
                 cont.SaveChanges();
             }
         }

@@ -30,7 +30,7 @@ namespace webProjectMVC.Models
             using (Database1Entities2 cont = new Database1Entities2())
             {
                 Mobile mag = cont.Mobiles.Find(id);
-                cont.Mobiles.Remove(mag);
+                if (mag != null) cont.Mobiles.Remove(mag);
                 cont.SaveChanges();
             }
         }

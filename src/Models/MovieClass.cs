@@ -10,6 +10,7 @@ namespace webProjectMVC.Models
         public List<Movy> displayMovie()
         {
             List<Movy> p = cx.Movies.ToList();
+            cx.Dispose();
             return p;
         }
 
@@ -28,7 +29,7 @@ namespace webProjectMVC.Models
             using (Database1Entities2 cont = new Database1Entities2())
             {
                 Movy m = cont.Movies.Find(id);
-                cont.Movies.Remove(m);
+                if (m != null) cont.Movies.Remove(m);
                 cont.SaveChanges();
             }
         }
