@@ -66,7 +66,7 @@ namespace webProjectMVC.App_Start
             kernel.Bind<IMobileInterface>().To<MobileClass>();
             kernel.Bind<IMovieInterface>().To<MovieClass>();
             kernel.Bind<ISignIninterface>().To<SignInClass>();
-            kernel.Bind<ISignUpinterface>().To<SignUpClasscs>();
+            kernel.Bind<ISignUpinterface>().To<SignUpClass>();
             kernel.Bind<IAdmininterface>().To<AdminClass>();
         }        
     }

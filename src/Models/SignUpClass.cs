@@ -2,7 +2,7 @@ using System.Web;
 
 namespace webProjectMVC.Models
 {
-    public class SignUpClasscs : ISignUpinterface
+    public class SignUpClass : ISignUpinterface
     {
         public void save(Sign s)
         {
