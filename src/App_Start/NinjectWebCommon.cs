@@ -65,9 +65,9 @@ namespace webProjectMVC.App_Start
             kernel.Bind<IElectronicsInterface>().To<ElectronicsClass>();
             kernel.Bind<IMobileInterface>().To<MobileClass>();
             kernel.Bind<IMovieInterface>().To<MovieClass>();
-            kernel.Bind<ISignIninterface>().To<SignInClass>();
-            kernel.Bind<ISignUpinterface>().To<SignUpClass>();
-            kernel.Bind<IAdmininterface>().To<AdminClass>();
+            kernel.Bind<ISignInInterface>().To<SignInClass>();
+            kernel.Bind<ISignUpInterface>().To<SignUpClass>();
+            kernel.Bind<IAdminInterface>().To<AdminClass>();
         }        
     }
 }

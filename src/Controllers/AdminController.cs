@@ -10,12 +10,12 @@ namespace webProjectMVC.Controllers
 {
     public class AdminController : Controller
     {
-        private IAdmininterface o;
+        private IAdminInterface o;
         private IElectronicsInterface e;
         private IMobileInterface m;
         private IMovieInterface mov;
 
-        public AdminController(IAdmininterface i, IElectronicsInterface elec, IMobileInterface mob, IMovieInterface move)
+        public AdminController(IAdminInterface i, IElectronicsInterface elec, IMobileInterface mob, IMovieInterface move)
         {
             this.o = i;
             this.e = elec;

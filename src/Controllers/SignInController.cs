@@ -6,8 +6,8 @@ namespace webProjectMVC.Controllers
 {
     public class SignInController : Controller
     {
-        private ISignIninterface i;
-        public SignInController(ISignIninterface o)
+        private ISignInInterface i;
+        public SignInController(ISignInInterface o)
         {
             this.i = o;
         }

@@ -6,8 +6,8 @@ namespace webProjectMVC.Controllers
 {
     public class SignUpController : Controller
     {
-        private ISignUpinterface i;
-        public SignUpController(ISignUpinterface o)
+        private ISignUpInterface i;
+        public SignUpController(ISignUpInterface o)
         {
             this.i = o;
         }

@@ -2,7 +2,7 @@ using System.Web;
 
 namespace webProjectMVC.Models
 {
-    public class AdminClass:IAdmininterface
+    public class AdminClass:IAdminInterface
     {
         public void save(Admin a)
         {

@@ -2,7 +2,7 @@ using System.Web;
 
 namespace webProjectMVC.Models
 {
-    public interface ISignIninterface
+    public interface ISignInInterface
     {
         void save(Sign s);
     }

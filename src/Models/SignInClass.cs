@@ -2,7 +2,7 @@ using System.Web;
 
 namespace webProjectMVC.Models
 {
-    public class SignInClass:ISignIninterface
+    public class SignInClass:ISignInInterface
     {
         public void save(Sign s)
         {

@@ -2,7 +2,7 @@ using System.Web;
 
 namespace webProjectMVC.Models
 {
-    public class SignUpClass : ISignUpinterface
+    public class SignUpClass : ISignUpInterface
     {
         public void save(Sign s)
         {

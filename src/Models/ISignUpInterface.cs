@@ -2,8 +2,8 @@ using System.Web;
 
 namespace webProjectMVC.Models
 {
-    public interface IAdmininterface
+    public interface ISignUpInterface
     {
-        void save(Admin a);
+        void save(Sign s);
     }
 }

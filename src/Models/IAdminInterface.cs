@@ -2,8 +2,8 @@ using System.Web;
 
 namespace webProjectMVC.Models
 {
-    public interface ISignUpinterface
+    public interface IAdminInterface
     {
-        void save(Sign s);
+        void save(Admin a);
     }
 }
