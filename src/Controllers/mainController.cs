@@ -1,5 +1,4 @@
 using webProjectMVC.Models;
-using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 
@@ -8,7 +7,6 @@ namespace webProjectMVC.Controllers
 {
     public class mainController : Controller
     {
-        Database1Entities2 cx = new Database1Entities2();
         private IElectronicsInterface e;
         private IMobileInterface mob;
         private IMovieInterface mov;
@@ -27,23 +25,19 @@ namespace webProjectMVC.Controllers
 
         public ActionResult Details()
         {
-            List<Mobile> list = mob.displayMobile();
-            return View(list);
+            return View(mob.displayMobile());
 
         }
 
         public ActionResult Movies1()
         {
-            List<Movy> x = mov.displayMovie();
-            return View(x);
+            return View(mov.displayMovie());
 
         }
 
         public ActionResult electronics1()
         {
-            List<Electronics__> list = e.displayElectronics();
-
-            return View(list);
+            return View(e.displayElectronics());
 
         }
     }

@@ -10,8 +10,7 @@ namespace webProjectMVC.Models
         {
            using(Database1Entities2 context = new Database1Entities2())
             {
-                List<Mobile> q = context.Mobiles.ToList();
-                return q;
+                return context.Mobiles.ToList();
             }
         }
 
