@@ -15,11 +15,11 @@ namespace webProjectMVC.Controllers
         private IMobileInterface m;
         private IMovieInterface mov;
 
-        public AdminController(IAdminInterface i, IElectronicsInterface elec, IMobileInterface mob, IMovieInterface move)
+        public AdminController(IAdminInterface i, IElectronicsInterface elec, IMobileInterface mob, IMovieInterface movie)
         {
             this.o = i;
             this.e = elec;
-            this.mov = move;
+            this.mov = movie;
             this.m = mob;
         }
 
